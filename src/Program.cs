@@ -19,8 +19,7 @@ namespace ConsolePDF
                 string strHTML = System.IO.File.ReadAllText(strPath);
                 int count = strHTML.Length;
                 int start = 0;
-                // The folder is everything before the first "<DIR>"; IndexOf is ordinal-sensitive
-                // to case here.
+                // The folder is everything before the first "<DIR>"; IndexOf is case-sensitive.
                 int tag = strHTML.IndexOf("<DIR>");
                 String strDir = strHTML.Substring(start, tag);
 
