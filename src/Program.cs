@@ -17,7 +17,6 @@ namespace ConsolePDF
             if (System.IO.File.Exists(strPath))
             {
                 string strHTML = System.IO.File.ReadAllText(strPath);
-                int count = strHTML.Length;
                 int start = 0;
                 // The folder is everything before the first "<DIR>"; IndexOf is case-sensitive.
                 int tag = strHTML.IndexOf("<DIR>");
@@ -31,7 +30,7 @@ namespace ConsolePDF
                 String strName = strHTML.Substring(start, tag);
 
                 start = start + tag + 7;
-                tag = count - start;
+                tag = strHTML.Length - start;
                 strHTML = strHTML.Substring(start, tag);
 
                 var pdf = renderer.RenderHtmlAsPdf(strHTML);
